@@ -117,7 +117,6 @@ namespace Today_s_food
 			this.Launch.Text = array[1];
 			this.Dinner.Text = array[2];
 			GC.Collect(0, GCCollectionMode.Forced);
-			GC.WaitForFullGCComplete();
 		}
 
 		private void Form1_Load(object sender, EventArgs e)
