@@ -110,6 +110,9 @@ namespace Today_s_food
 			this.button1.Text = "Ref";
 			this.button1.UseVisualStyleBackColor = false;
 			this.button1.Click += this.button1_Click;
+			this.timer1.Enabled = true;
+			this.timer1.Interval = 3600000;
+			this.timer1.Tick += this.timer1_Tick;
 			base.AutoScaleDimensions = new SizeF(7f, 12f);
 			base.AutoScaleMode = AutoScaleMode.Font;
 			this.BackColor = Color.DarkGray;

@@ -140,6 +140,11 @@ namespace Today_s_food
 			this.TimerEvent();
 		}
 
+		private void timer1_Tick(object sender, EventArgs e)
+		{
+			this.TimerEvent();
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && this.components != null)
