@@ -102,7 +102,6 @@ namespace Today_s_food.Tests
 		[Fact]
 		public void SeeBorderTogglesTheBorder()
 		{
-			this.Menu("");
 			this.form.Show();
 			CheckBox viewToolbar = (CheckBox)this.form.Controls.Find("ViewToolbar", true)[0];
 			viewToolbar.Checked = true;
@@ -114,7 +113,6 @@ namespace Today_s_food.Tests
 		[Fact]
 		public void ExitEndsTheApplication()
 		{
-			this.Menu("");
 			Button exit = (Button)this.form.Controls.Find("Exit", true)[0];
 			this.form.Show();
 			exit.PerformClick();
