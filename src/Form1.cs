@@ -23,7 +23,7 @@ namespace Today_s_food
 			string trimmed = s.Replace("\t", "");
 			string joined = trimmed.Split().Aggregate("", (string current, string c) => current + c);
 			joined = joined.Replace("ㆍ", "\nㆍ");
-			return joined.Substring(1);
+			return joined.Length == 0 ? joined : joined.Substring(1);
 		}
 
 		private void TimerEvent()

@@ -66,6 +66,15 @@ namespace Today_s_food.Tests
 		}
 
 		[Fact]
+		public void EmptyMealShowsAnEmptyLabel()
+		{
+			this.Menu("조식:\n중식: 잡곡밥\n");
+			this.form.Show();
+			Assert.Equal("", this.Text("Morning"));
+			Assert.Equal("ㆍ잡곡밥", this.Text("Launch"));
+		}
+
+		[Fact]
 		public void UnreachableSiteSaysCheckInternetConnection()
 		{
 			this.site.Stop();

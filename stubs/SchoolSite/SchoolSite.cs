@@ -1,7 +1,7 @@
 // Stand-in for the school's website (www.school.example), which can't be reached here.
 // It answers every GET sent to it through the runtime's proxy setting with the meal list
 // in the shape that Form1.TimerEvent reads, built anew from a menu file at each request.
-// Usage: SchoolSite.exe PORT MENU_FILE; a menu line reads "조식: 쌀밥, 김치 찌개".
+// Usage: SchoolSite.exe PORT MENU_FILE; a menu line reads "조식: 쌀밥, 김치 찌개", or "조식:" for an empty meal.
 namespace Stubs
 {
 	using System;
@@ -79,7 +79,7 @@ namespace Stubs
 					continue;
 				}
 				page.Append("<li><strong>" + line.Substring(0, colon).Trim() + "</strong>\n");
-				foreach (string item in line.Substring(colon + 1).Split(','))
+				foreach (string item in line.Substring(colon + 1).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
 				{
 					page.Append("ㆍ" + item.Trim() + "<br/>");
 				}
