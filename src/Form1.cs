@@ -60,51 +60,51 @@ namespace Today_s_food
 				httpWebResponse.Close();
 				return;
 			}
-			string text;
-			string[] array = new string[3];
-			while ((text = streamReader.ReadLine()) != null)
+			string line;
+			string[] meals = new string[3];
+			while ((line = streamReader.ReadLine()) != null)
 			{
-				if (text.Contains("<ul class=\"meals_today_list\">"))
+				if (line.Contains("<ul class=\"meals_today_list\">"))
 				{
-					while ((text = streamReader.ReadLine()) != null && !(text.Contains("</ul>")))
+					while ((line = streamReader.ReadLine()) != null && !(line.Contains("</ul>")))
 					{
-						if (text.Contains("조식"))
+						if (line.Contains("조식"))
 						{
-							while ((text = streamReader.ReadLine()) != null && !(text.Contains("</li>")))
+							while ((line = streamReader.ReadLine()) != null && !(line.Contains("</li>")))
 							{
-								array[0] += text;
+								meals[0] += line;
 							}
 						}
-						else if (text.Contains("중식"))
+						else if (line.Contains("중식"))
 						{
-							while ((text = streamReader.ReadLine()) != null && !(text.Contains("</li>")))
+							while ((line = streamReader.ReadLine()) != null && !(line.Contains("</li>")))
 							{
-								array[1] += text;
+								meals[1] += line;
 							}
 						}
 						else
 						{
-							if (text.Contains("석식"))
+							if (line.Contains("석식"))
 							{
-								while ((text = streamReader.ReadLine()) != null && !(text.Contains("</li>")))
+								while ((line = streamReader.ReadLine()) != null && !(line.Contains("</li>")))
 								{
-									array[2] += text;
+									meals[2] += line;
 								}
 							}
 						}
 					}
 					for (int i = 0; i < 3; i++)
 					{
-						if (array[i] == null)
+						if (meals[i] == null)
 						{
-							array[i] = " 오늘의 식단은 없습니다. ";
+							meals[i] = " 오늘의 식단은 없습니다. ";
 						}
 						else
 						{
-							array[i] = this.Make(array[i].Replace("<br/>", "\n"));
-							if (array[i].Contains("휴업일"))
+							meals[i] = this.Make(meals[i].Replace("<br/>", "\n"));
+							if (meals[i].Contains("휴업일"))
 							{
-								array[i] = " 오늘의 식단은 없습니다. ";
+								meals[i] = " 오늘의 식단은 없습니다. ";
 							}
 						}
 					}
@@ -113,9 +113,9 @@ namespace Today_s_food
 			}
 			streamReader.Close();
 			httpWebResponse.Close();
-			this.Morning.Text = array[0];
-			this.Launch.Text = array[1];
-			this.Dinner.Text = array[2];
+			this.Morning.Text = meals[0];
+			this.Launch.Text = meals[1];
+			this.Dinner.Text = meals[2];
 			GC.Collect(0, GCCollectionMode.Forced);
 		}
 
