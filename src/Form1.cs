@@ -93,7 +93,7 @@ namespace Today_s_food
 							}
 						}
 					}
-					for (int i = 0; i < 3; i++)
+					for (int i = 0; i < meals.Length; i++)
 					{
 						if (meals[i] == null)
 						{
