@@ -20,8 +20,7 @@ namespace Today_s_food
 
 		private string Make(string s)
 		{
-			string trimmed = s.Replace("\t", "");
-			string joined = trimmed.Split().Aggregate("", (string current, string c) => current + c);
+			string joined = s.Replace("\t", "").Split().Aggregate("", (current, c) => current + c);
 			joined = joined.Replace("ㆍ", "\nㆍ");
 			return joined.Length == 0 ? joined : joined.Substring(1);
 		}
