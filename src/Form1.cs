@@ -65,30 +65,27 @@ namespace Today_s_food
 			{
 				if (line.Contains("<ul class=\"meals_today_list\">"))
 				{
-					while ((line = streamReader.ReadLine()) != null && !(line.Contains("</ul>")))
+					while ((line = streamReader.ReadLine()) != null && !line.Contains("</ul>"))
 					{
 						if (line.Contains("조식"))
 						{
-							while ((line = streamReader.ReadLine()) != null && !(line.Contains("</li>")))
+							while ((line = streamReader.ReadLine()) != null && !line.Contains("</li>"))
 							{
 								meals[0] += line;
 							}
 						}
 						else if (line.Contains("중식"))
 						{
-							while ((line = streamReader.ReadLine()) != null && !(line.Contains("</li>")))
+							while ((line = streamReader.ReadLine()) != null && !line.Contains("</li>"))
 							{
 								meals[1] += line;
 							}
 						}
-						else
+						else if (line.Contains("석식"))
 						{
-							if (line.Contains("석식"))
+							while ((line = streamReader.ReadLine()) != null && !line.Contains("</li>"))
 							{
-								while ((line = streamReader.ReadLine()) != null && !(line.Contains("</li>")))
-								{
-									meals[2] += line;
-								}
+								meals[2] += line;
 							}
 						}
 					}
